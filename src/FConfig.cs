@@ -735,7 +735,7 @@ namespace ActionPlugin
             // 
             // pictBox
             // 
-            this.pictBox.Image = global::ActionPlugin.Properties.Resources.eDocPrintPro_PDF_WS_transparent;
+            this.pictBox.Image = global::ActionPlugin.Properties.Resources.logo;
             resources.ApplyResources(this.pictBox, "pictBox");
             this.pictBox.Name = "pictBox";
             this.pictBox.TabStop = false;
