@@ -467,7 +467,10 @@ namespace ActionPlugin
                     }
                 }
                 Program.profiles.profiles.Remove(profileName);
+                // As in btRename_Click: removing the selected item may raise SelectedIndexChanged.
+                bFromLoad = true;
                 this.cbProfiles.Items.RemoveAt(cbProfiles.SelectedIndex);
+                bFromLoad = false;
                 // After a delete the first remaining entry becomes current. Its
                 // SelectedIndexChanged loads that profile into the controls.
                 if (cbProfiles.Items.Count > 0)
