@@ -88,14 +88,14 @@ namespace ActionPlugin
             } else {
                 char[] invalid = Path.GetInvalidFileNameChars();
                 foreach (char ch in invalid) {
-                    if (Path.GetFileName(this.textBoxProcess.Text).IndexOf(ch) > 0) {
+                    if (Path.GetFileName(this.textBoxProcess.Text).IndexOf(ch) >= 0) {
                         errMsg = Properties.Resources.errFilePath;
                         return false;
                     }
                 }
                 invalid = Path.GetInvalidPathChars();
                 foreach (char ch in invalid) {
-                    if (this.textBoxProcess.Text.IndexOf(ch) > 0) {
+                    if (this.textBoxProcess.Text.IndexOf(ch) >= 0) {
                         errMsg = Properties.Resources.errFilePath;
                         return false;
                     }

@@ -56,9 +56,7 @@ namespace ActionPlugin
             char[] invalids = Path.GetInvalidFileNameChars();
             foreach (char c in invalids)
             {
-                // The comparison is "> 0", so an invalid character in the first position is not
-                // detected.
-                if (Path.GetFileName(textBoxProcess.Text).IndexOf(c) > 0)
+                if (Path.GetFileName(textBoxProcess.Text).IndexOf(c) >= 0)
                 {
                     errMsg = Resources.errFilePath;
                     return false;
@@ -69,7 +67,7 @@ namespace ActionPlugin
             invalids = Path.GetInvalidPathChars();
             foreach (char c in invalids)
             {
-                if (textBoxProcess.Text.IndexOf(c) > 0)
+                if (textBoxProcess.Text.IndexOf(c) >= 0)
                 {
                     errMsg = Resources.errFilePath;
                     return false;
