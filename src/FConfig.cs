@@ -177,8 +177,8 @@ namespace ActionPlugin
             try {
                 profile = Program.profiles.profiles[cbProfiles.SelectedItem.ToString()];
             } catch { }
-            SaveValuesToProfile(profile);
             Program.bAllowSelectProfile = cbSelectProfile.Checked;
+            SaveValuesToProfile(profile);
             this.Close();
         }
 
