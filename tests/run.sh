@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build -nologo -v q ActionPlugin.Tests.csproj
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 home=$(mktemp -d)
 trap 'rm -rf "$home"' EXIT
 set +e
