@@ -38,9 +38,8 @@ namespace ActionPlugin
 
         public XMLProfile New(string name)
         {
-            XMLProfile profile = new XMLProfile(name, Path.Combine(folder, name + ".xml"));
+            XMLProfile profile = Load(name);
             profile.SaveXML();
-            profiles[name] = profile;
             return profile;
         }
 
