@@ -46,7 +46,7 @@ namespace ActionPlugin
         public XMLProfile Copy(string fromName, string toName)
         {
             XMLProfile from = profiles[fromName];
-            XMLProfile profile = New(toName);
+            XMLProfile profile = Load(toName);
             profile.process = from.process;
             profile.commandLine = from.commandLine;
             profile.actionType = from.actionType;
