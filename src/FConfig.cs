@@ -361,10 +361,9 @@ namespace ActionPlugin
             dlg.action = profileAction.newProfile;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                // The new profile becomes current before the list selection changes, so the
-                // index-change handler saves into and loads from the new profile.
+                // The index-change handler saves the form into the profile left, then makes the
+                // new profile current and loads it.
                 XMLProfile newProfile = Program.profiles.New(dlg.profileName);
-                Program.profiles.currentProfile = dlg.profileName;
                 int n = cbProfiles.Items.Add(newProfile.profileName);
                 this.cbProfiles.SelectedIndex = n;
                 Program.profiles.currentProfile = dlg.profileName;

@@ -143,13 +143,15 @@ namespace ActionPlugin.Tests
                 Button rename = Get<Button>(form, "btRename"), delete = Get<Button>(form, "btDelete");
                 Assert.False(rename.Enabled || delete.Enabled);
 
+                TextBox cmd = Get<TextBox>(form, "textBoxCmd");
+                cmd.Text = "default";
                 When<SaveProfile>(dialog => NameTheProfile(dialog, "Work"));
                 Get<Button>(form, "btNew").PerformClick();
-                Assert.True(File.Exists(Path.Combine(folder, "Work.xml")));
+                Assert.Equal(new[] { "default", "", "" }, new[] { Saved("Default").commandLine, Saved("Work").commandLine, cmd.Text });
                 Assert.Equal("Work", profiles.Text);
                 Assert.True(rename.Enabled && delete.Enabled);
 
-                Get<TextBox>(form, "textBoxCmd").Text = "work";
+                cmd.Text = "work";
                 When<SaveProfile>(dialog => NameTheProfile(dialog, dialog.profileName + " copy"));
                 Get<Button>(form, "btCopy").PerformClick();
                 Assert.Equal("work", Saved("Work copy").commandLine);
