@@ -322,10 +322,10 @@ namespace ActionPlugin
         }
 
         /// <summary>
-        /// This runs on every keystroke, so a partly typed path can create folders or raise
-        /// warnings.
+        /// This runs once the path is entered and the field is left, not on every keystroke, so a
+        /// partly typed path creates no folders and raises no warnings.
         /// </summary>
-        private void textBoxProcess_TextChanged(object sender, EventArgs e)
+        private void textBoxProcess_Validated(object sender, EventArgs e)
         {
             string errMsg = "";
             // Only action type 0 starts a program, so other types skip the path check.
@@ -604,7 +604,7 @@ namespace ActionPlugin
             // 
             resources.ApplyResources(this.textBoxProcess, "textBoxProcess");
             this.textBoxProcess.Name = "textBoxProcess";
-            this.textBoxProcess.TextChanged += new System.EventHandler(this.textBoxProcess_TextChanged);
+            this.textBoxProcess.Validated += new System.EventHandler(this.textBoxProcess_Validated);
             // 
             // buttonProcess
             // 

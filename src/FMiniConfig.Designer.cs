@@ -72,7 +72,7 @@ namespace ActionPlugin
             // 
             resources.ApplyResources(this.textBoxProcess, "textBoxProcess");
             this.textBoxProcess.Name = "textBoxProcess";
-            this.textBoxProcess.TextChanged += new System.EventHandler(this.textBoxProcess_TextChanged);
+            this.textBoxProcess.Validated += new System.EventHandler(this.textBoxProcess_Validated);
             // 
             // buttonProcess
             // 

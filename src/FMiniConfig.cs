@@ -87,8 +87,8 @@ namespace ActionPlugin
                 {
                     try
                     {
-                        // Creating a folder here is a side effect of validation. It runs on every
-                        // keystroke in textBoxProcess, so partial paths can produce folders.
+                        // Creating a folder here is a side effect of validation. It runs once the
+                        // program path is entered and left, so partial paths produce no folders.
                         Directory.CreateDirectory(path);
                     }
                     catch (Exception exc)
@@ -330,7 +330,7 @@ namespace ActionPlugin
         }
 
 
-        private void textBoxProcess_TextChanged(object sender, EventArgs e)
+        private void textBoxProcess_Validated(object sender, EventArgs e)
         {
             string msg = "";
             if (comboBoxType.SelectedIndex == 0)

@@ -221,18 +221,25 @@ namespace ActionPlugin.Tests
         }
 
         [Fact]
-        public void ProgramPathCreatesItsFolderAndAnEmptyPathWarns()
+        public void ProgramPathCreatesItsFolderAndAnEmptyPathWarnsOnceTheFieldIsLeft()
         {
             string program = Path.Combine(output, "new folder", "program");
             string[] warning = null;
             When<FConfig>(form =>
             {
                 Get<ComboBox>(form, "comboBoxType").SelectedIndex = 0;
-                TextBox process = Get<TextBox>(form, "textBoxProcess");
+                TextBox process = Get<TextBox>(form, "textBoxProcess"), cmd = Get<TextBox>(form, "textBoxCmd");
+                process.Focus();
                 process.Text = program;
-                Assert.True(Directory.Exists(Path.GetDirectoryName(program)));
+                Assert.False(Directory.Exists(Path.GetDirectoryName(program)));
                 warning = WhenMessage();
                 process.Text = "";
+                Assert.Null(warning[0]);
+                cmd.Focus();
+                process.Focus();
+                process.Text = program;
+                cmd.Focus();
+                Assert.True(Directory.Exists(Path.GetDirectoryName(program)));
                 form.Close();
             });
             Run();
