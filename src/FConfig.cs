@@ -482,13 +482,21 @@ namespace ActionPlugin
 
         private void LLPrinter_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (LLPrinter.Text.ToLower().IndexOf("http://") >= 0)
+            try
             {
-                Process.Start(LLPrinter.Text);
+                // The http:// prefix is added when the label text has no scheme.
+                if (LLPrinter.Text.ToLower().IndexOf("://") >= 0)
+                {
+                    Process.Start(LLPrinter.Text);
+                }
+                else
+                {
+                    Process.Start("http://" + LLPrinter.Text);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                Process.Start("http://" + LLPrinter.Text);
+                MessageBox.Show(ex.Message);
             }
         }
 
