@@ -62,7 +62,6 @@ namespace ActionPlugin
             {
                 profile = profiles.profiles[defaultProfileName];
             }
-            profile.LoadXMLValues();
             if (profile.actionType != 0) return;
 
             string[] job = new string[4];
