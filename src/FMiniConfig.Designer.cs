@@ -231,7 +231,7 @@ namespace ActionPlugin
             this.MinimizeBox = false;
             this.Name = "FMiniConfig";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.FConfig_Load);
+            this.Load += new System.EventHandler(this.FMiniConfig_Load);
             this.contextMenuStripPerc.ResumeLayout(false);
             this.tabSettings.ResumeLayout(false);
             this.tabSettings.PerformLayout();

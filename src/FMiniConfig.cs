@@ -272,7 +272,7 @@ namespace ActionPlugin
             checkBoxWait.Checked = selectedProfile.wait;
         }
 
-        private void FConfig_Load(object sender, EventArgs e)
+        private void FMiniConfig_Load(object sender, EventArgs e)
         {
             // Raised while the combo boxes are being filled so that their SelectedIndexChanged
             // handlers do nothing. Otherwise setting cbProfiles.SelectedIndex would save the still
