@@ -175,7 +175,7 @@ namespace ActionPlugin
             XMLProfile profile = null;
             string profileKey = cbProfiles.SelectedItem.ToString();
             try {
-                profile = Program.profiles.profiles[cbProfiles.SelectedItem.ToString()];
+                profile = Program.profiles.profiles[profileKey];
             } catch { }
             Program.bAllowSelectProfile = cbSelectProfile.Checked;
             SaveValuesToProfile(profile);

@@ -169,7 +169,7 @@ namespace ActionPlugin
             {
                 // Looks up by the display text shown in the combo box. If the dictionary key is
                 // the profile name instead, p stays null and only the registry settings are saved.
-                p = Program.profiles.profiles[cbProfiles.SelectedItem.ToString()];
+                p = Program.profiles.profiles[selectedName];
             }
             catch { }
 
@@ -375,8 +375,7 @@ namespace ActionPlugin
             SaveDirty();
             Program.profiles.currentProfile = cbProfiles.SelectedItem.ToString();
 
-            XMLProfile p = null;
-            p = Program.profiles.profiles[Program.profiles.currentProfile];
+            XMLProfile p = Program.profiles.profiles[Program.profiles.currentProfile];
             LoadXML(p);
 
 
